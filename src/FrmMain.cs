@@ -277,43 +277,6 @@ namespace Updater
 
         }
 
-        internal void SetLanguage()
-        {
-            string language = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
-
-            string? userLanguage = Commons.getOptionsFromDatabase("UserConfiguration", "language");
-
-            Dictionary<string, string> matchLanguages = translator.GetLanguages();
-
-            //Set language from Database when existing
-            if (!string.IsNullOrEmpty(userLanguage))
-            {
-                foreach (KeyValuePair<string, string> item in matchLanguages)
-                {
-                    if (item.Value == userLanguage)
-                    {
-                        Langcode = item.Key;
-                        break;
-                    }
-                }
-
-                if (string.IsNullOrEmpty(Langcode))
-                {
-                    Langcode = "en";
-                }
-            }
-            else if (language == "de" || language == "en" || language == "es" || language == "fr")
-            {
-                Langcode = language;
-            }
-            else
-            {
-                Langcode = "en";
-            }
-            translations.AddMissingPropertiesToJson();
-            translations.LoadTranslations();
-        }
-
         private void TimerCallback(Object state)
         {
             Console.WriteLine($"Function executed at {DateTime.Now}");
@@ -396,7 +359,7 @@ namespace Updater
         private void button5_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog fd = new FolderBrowserDialog();
-            fd.InitialDirectory = ComponentsDirectory;
+            fd.SelectedPath = ComponentsDirectory;
             if (fd.ShowDialog() == DialogResult.OK)
             {
                 textBox1.Text = fd.SelectedPath + Path.DirectorySeparatorChar;
@@ -776,6 +739,9 @@ namespace Updater
                 VersionSdkLocal = iniFile.Read("Regula SDK");
                 VersionSdkDatabaseLocal = iniFile.Read("Regula Documents Database");
             }
+
+            if (IdsInstallerExists)
+                VersionIdsLocal = iniFile.Read("idS");
 
             if (MasterListExists)
                 VersionMasterlistLocal = iniFile.Read("Masterlist");

@@ -1,7 +1,6 @@
 /*
  * Holds one reply: success and message text, one listing, and a list of database documents.
  */
-using System.Reflection.Metadata;
 
 namespace Updater
 {

@@ -25,7 +25,6 @@ namespace Updater
             // These settings must come before the first window is created, since
             // SetCompatibleTextRenderingDefault throws once a window exists; that is why they
             // precede the splash screen.
-            Application.SetHighDpiMode(HighDpiMode.SystemAware);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 

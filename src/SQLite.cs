@@ -7,7 +7,6 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
-using Crypto;
 using System.Windows.Forms;
 
 namespace Updater

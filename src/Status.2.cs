@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace Updater
 {
-    class Status
+    partial class Status
     {
         /// <summary>
         /// True only when the SDK installer, the ids installer, the master list and the license all

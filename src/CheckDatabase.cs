@@ -1,0 +1,10 @@
+namespace Updater
+{
+    internal static class CheckDatabase
+    {
+        public static void Main(FrmMain frmM)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Updater
+{
+    class Document
+    {
+    }
+}

@@ -1,0 +1,72 @@
+using System.Drawing;
+
+namespace Updater.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void Start_reaches_the_server_logs_the_downloads_and_fills_statuses_and_versions()
+        {
+            using var app = new UpdaterApp();
+            Assert.Equal(Translations.MIDETOR_MessageWantToDownloadNewIDSVersion, app.Answer(DialogResult.No));
+
+            Assert.True(FrmMain.ServerAvaiable);
+            Assert.Contains("Verbindung zum Server wurde hergestellt", app.Log);
+            Assert.Contains("Masterliste erfolgreich aktualisiert", app.Log);
+            Assert.Contains("Warnung: die idS-Lizenz konnte nicht heruntergeladen werden", app.Log);
+            Assert.False(File.Exists(@"C:\id-Solutions\license.zip"));
+            app.Ui(f =>
+            {
+                Assert.Equal("Neuinstallation starten", f.btnInstallAllComponents.Text);
+                Assert.Same(FrmMain.green, f.pbMasterlistInstalled.Image);
+                Assert.Same(FrmMain.grey, f.pbLicenseInstalled.Image);
+                Assert.Same(FrmMain.grey, f.pbSdkComponentExists.Image);
+                Assert.Equal("3.2.0", f.tbUpdateVersionIds.Text);
+                Assert.Equal(Color.LightGreen, f.tbUpdateVersionIds.BackColor);
+                Assert.Equal("", f.tbInstalledVersionIds.Text);
+            });
+        }
+
+        [Fact]
+        public void Switching_the_language_relabels_the_form()
+        {
+            // The combo box lists the languages of the translation file that an earlier start downloaded
+            using var app = new UpdaterApp(_ => File.Copy(
+                Path.Combine(UpdaterApp.StubsFolder, "server/files/devserver.vendor.example/midetor-languages/json/idS/all"), Translator.TranslationFile));
+            app.Answer(DialogResult.No);
+
+            app.Ui(f => app.Control<ComboBox>("comboBoxLanguages").SelectedItem = "English");
+
+            Assert.Equal("en", FrmMain.Langcode);
+            app.Ui(f =>
+            {
+                Assert.Equal("Start new installation", f.btnInstallAllComponents.Text);
+                Assert.Equal("Path to the installation components:", app.Control<Label>("label1").Text);
+            });
+        }
+
+        [Fact]
+        public void Typing_a_components_folder_refreshes_statuses_and_versions()
+        {
+            using var app = new UpdaterApp();
+            app.Answer(DialogResult.No);
+            string folder = Path.Combine(app.WorkFolder, "chosen") + "/";
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(folder + "Regula Document Reader SDK.exe", "");
+            File.WriteAllText(folder + "MIDETORCheckSetup.msi", "");
+            File.WriteAllText(folder + "ComponentVersions.ini", "[Versions]\nRegula SDK=6.10.0.0\nidS=3.1.0\n");
+
+            app.Ui(f => app.Control<TextBox>("textBox1").Text = folder);
+
+            Assert.Equal(folder, FrmMain.ComponentsDirectory);
+            app.Ui(f =>
+            {
+                Assert.Same(FrmMain.green, f.pbSdkComponentExists.Image);
+                Assert.Same(FrmMain.green, f.pbIdsComponentExists.Image);
+                Assert.Same(FrmMain.grey, f.pbLicenseComponentExists.Image);
+                Assert.Equal("6.10.0.0", f.tbInstallComponentVersionSdk.Text);
+                Assert.Equal("3.1.0", f.tbInstallComponentVersionIds.Text);
+            });
+        }
+    }
+}
