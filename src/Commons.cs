@@ -2,6 +2,7 @@
  * Helpers that several jobs share: the installed products in the registry's Uninstall keys, the
  * application database's options and tables, archives and the document reader.
  */
+using Ionic.Zip;
 using Microsoft.Win32;
 
 namespace Updater
@@ -76,9 +77,14 @@ namespace Updater
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Extracts the whole archive into the directory, overwriting files; a password opens a protected archive
+        /// </summary>
         public static void extractZipToDirectory(string zipFile, string directory, string password)
         {
-            throw new NotImplementedException();
+            using var zip = ZipFile.Read(zipFile);
+            zip.Password = string.IsNullOrEmpty(password) ? null : password;
+            zip.ExtractAll(directory, ExtractExistingFileAction.OverwriteSilently);
         }
 
         public static void ExportTable(string table)

@@ -427,7 +427,7 @@ namespace Updater
                             {
                                 continue;
                             }
-                            zip[e.FileName].Extract(ComponentsDirectory);
+                            zip[e.FileName].Extract(ComponentsDirectory, ExtractExistingFileAction.OverwriteSilently);
                         }
                     }
                     else if(File.Exists(Path.Combine(ComponentsDirectory, "ids-Update.zip")))
@@ -440,7 +440,7 @@ namespace Updater
                             {
                                 continue;
                             }
-                            zip[e.FileName].Extract(ComponentsDirectory);
+                            zip[e.FileName].Extract(ComponentsDirectory, ExtractExistingFileAction.OverwriteSilently);
                         }
                     }
 

@@ -116,19 +116,109 @@ namespace Updater
             return new DriveInfo(Path.GetPathRoot(Path.GetFullPath(directory))).AvailableFreeSpace >= requiredBytes;
         }
 
-        public void downloadIdsPackage(FrmMain frmM)
+        /// <summary>
+        /// Downloads the url into the file, showing the progress on both progress bars and the download
+        /// rate; a failed download is logged in red. Returns whether it worked.
+        /// </summary>
+        private static async Task<bool> downloadFile(FrmMain frmM, string url, string filePath)
         {
-            throw new NotImplementedException();
+            frmM.AppendTextBox(Environment.NewLine + DateTime.Now + " - Download: " + url);
+            try
+            {
+                using var httpClient = new HttpClient();
+                using var response = await httpClient.GetAsync(url, HttpCompletionOption.ResponseHeadersRead);
+                response.EnsureSuccessStatusCode();
+                long length = response.Content.Headers.ContentLength ?? 0;
+                using var source = await response.Content.ReadAsStreamAsync();
+                using var target = File.Create(filePath);
+                var buffer = new byte[81920];
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                long received = 0;
+                int read;
+                while ((read = await source.ReadAsync(buffer, 0, buffer.Length)) > 0)
+                {
+                    await target.WriteAsync(buffer, 0, read);
+                    received += read;
+                    int percent = length > 0 ? (int)(received * 100 / length) : 0;
+                    frmM.Invoke(new Action(() =>
+                    {
+                        frmM.progressBarCompleteInstallation.Value = percent;
+                        frmM.progressBarInstallComponents.Value = percent;
+                    }));
+                    frmM.SetDownloadSpeed(received / 1024.0 / Math.Max(watch.Elapsed.TotalSeconds, 0.001));
+                }
+
+                return true;
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e);
+                frmM.AppendTextBox(Environment.NewLine + DateTime.Now + " - Download fehlgeschlagen: " + url + " (" + e.Message + ")", Color.Red);
+                return false;
+            }
         }
 
-        public Task downloadPassportBrief(FrmMain frmM)
+        /// <summary>
+        /// Downloads the installation package into the components folder in the background, then extracts
+        /// it there (checkAndExtractIDSPackage refreshes statuses and versions) and enables the buttons again
+        /// </summary>
+        public async void downloadIdsPackage(FrmMain frmM)
         {
-            throw new NotImplementedException();
+            FrmMain.downloadInProgress = true;
+            if (await downloadFile(frmM, DownloadUrls.idsLitePackage, Path.Combine(FrmMain.ComponentsDirectory, "idS.archiv.zip")))
+            {
+                frmM.checkAndExtractIDSPackage();
+            }
+
+            FrmMain.downloadInProgress = false;
+            frmM.enableOrDisableAllButtons(true);
         }
 
-        public void downloadIdsUpdater(FrmMain frmM)
+        /// <summary>
+        /// Downloads the passport package into the components folder and extracts it there; downloadSucceeded
+        /// tells whether both worked
+        /// </summary>
+        public async Task downloadPassportBrief(FrmMain frmM)
         {
-            throw new NotImplementedException();
+            string zipFile = Path.Combine(FrmMain.ComponentsDirectory, "passport.archiv.zip");
+            frmM.downloadSucceeded = await downloadFile(frmM, DownloadUrls.PassportBrief, zipFile);
+            if (frmM.downloadSucceeded)
+            {
+                frmM.AppendTextBox(Environment.NewLine + DateTime.Now + " - " + Translations.MIDETOR_FilesGetExtracted);
+                try
+                {
+                    await Task.Run(() => Commons.extractZipToDirectory(zipFile, FrmMain.ComponentsDirectory, null));
+                    frmM.AppendTextBox(Environment.NewLine + DateTime.Now + " - " + Translations.MIDETOR_FilesSuccesfulExtracted);
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine(e);
+                    frmM.AppendTextBox(Environment.NewLine + DateTime.Now + " - " + Translations.MIDETOR_FilesExtractionError, Color.Red);
+                    frmM.downloadSucceeded = false;
+                }
+
+                FrmMain.checkIfComponentsExist();
+                new Status().setStatusOfComponents(frmM);
+            }
+        }
+
+        /// <summary>
+        /// Downloads the newer updater into the Downloads folder, starts it and closes this one; a failed
+        /// download enables the buttons again
+        /// </summary>
+        public async void downloadIdsUpdater(FrmMain frmM)
+        {
+            string updater = Path.Combine(FrmMain.downloadFolderPath, Path.GetFileName(new Uri(DownloadUrls.idsUpdater).LocalPath));
+            if (await downloadFile(frmM, DownloadUrls.idsUpdater, updater))
+            {
+                System.Diagnostics.Process.Start(updater);
+                frmM.Close();
+                return;
+            }
+
+            FrmMain.updaterGetsUpdated = false;
+            FrmMain.downloadInProgress = false;
+            frmM.enableOrDisableAllButtons(true);
         }
 
         public Task downloadDatabase(FrmMain frmM, string url)

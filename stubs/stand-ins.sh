@@ -3,6 +3,8 @@
 # stand-ins' programs first on PATH (e.g. stubs/stand-ins.sh dotnet test tests):
 #  - /etc/hosts lines that point the code's host names at 127.0.0.1;
 #  - a certificate for those names, trusted with update-ca-certificates (Mono's store follows it);
+#  - the installer stand-in (installer/, with msiexec.exe in bin/) and the packages that
+#    server/build_packages.py builds from packages/;
 #  - the server stand-in (server/serve.py) over HTTP and HTTPS.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
@@ -21,6 +23,12 @@ if [ ! -f "$state/server.pem" ]; then
     cp "$state/server.pem" /usr/local/share/ca-certificates/updater-stand-in.crt
     update-ca-certificates >/dev/null 2>&1
 fi
+
+# The installer stand-in (msiexec.exe on PATH runs it) and the packages built from packages/
+if [ ! -f "$here/bin/installer.exe" ] || [ "$here/installer/Installer.cs" -nt "$here/bin/installer.exe" ]; then
+    mcs -out:"$here/bin/installer.exe" "$here/installer/Installer.cs" > /dev/null
+fi
+python3 "$here/server/build_packages.py"
 
 if ! (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null; then
     nohup python3 "$here/server/serve.py" "$state/server.pem" "$state/server.key" > "$state/server.log" 2>&1 &

@@ -30,9 +30,7 @@ namespace Updater.Tests
         [Fact]
         public void Switching_the_language_relabels_the_form()
         {
-            // The combo box lists the languages of the translation file that an earlier start downloaded
-            using var app = new UpdaterApp(_ => File.Copy(
-                Path.Combine(UpdaterApp.StubsFolder, "server/files/devserver.vendor.example/midetor-languages/json/idS/all"), Translator.TranslationFile));
+            using var app = new UpdaterApp();
             app.Answer(DialogResult.No);
 
             app.Ui(f => app.Control<ComboBox>("comboBoxLanguages").SelectedItem = "English");

@@ -1,6 +1,6 @@
 /*
- * Runs the updater as Program.Main joins it (SetLanguage, then FrmMain, then the message loop) on a
- * UI thread of its own, in a fresh working folder (the code's C:\ paths are file names there) and
+ * Runs the updater as Program.Main joins it (SetLanguage, then FrmMain, then the form is shown) on
+ * the tests' UI thread, in a fresh working folder (the code's C:\ paths are file names there) and
  * with a fresh components folder, against the stand-ins that the test command starts. The
  * registry is the tests' own (MONO_REGISTRY_PATH); its Uninstall keys are cleared for each app.
  */
@@ -21,7 +21,31 @@ namespace Updater.Tests
         public string WorkFolder { get; }
         public string ComponentsFolder { get; }
         public FrmMain Form { get; private set; }
-        private readonly Thread uiThread;
+
+        /// <summary>
+        /// A control of the one UI thread that runs every app, as the program has one: Mono's WinForms
+        /// sends all async continuations to the first thread that made a control.
+        /// </summary>
+        private static readonly Control uiThread = startUiThread();
+
+        private static Control startUiThread()
+        {
+            Control control = null;
+            var ready = new ManualResetEventSlim();
+            var thread = new Thread(() =>
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
+                control = new Control();
+                control.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.Wait();
+            return control;
+        }
 
         /// <param name="prepare">runs in the working folder before the program starts</param>
         public UpdaterApp(Action<UpdaterApp> prepare = null)
@@ -37,37 +61,30 @@ namespace Updater.Tests
             Directory.SetCurrentDirectory(WorkFolder);
             Registry.LocalMachine.DeleteSubKeyTree(UninstallKeyPath, false);
 
+            // The translation file as an earlier start left it
+            File.Copy(Path.Combine(StubsFolder, "server/files/devserver.vendor.example/midetor-languages/json/idS/all"), Translator.TranslationFile);
             FrmMain.ComponentsDirectory = ComponentsFolder;
+            // The static state that a fresh program starts with
+            foreach (var version in typeof(FrmMain).GetProperties(BindingFlags.Public | BindingFlags.Static)
+                         .Where(p => p.Name.StartsWith("Version") && p.CanWrite))
+            {
+                version.SetValue(null, "");
+            }
+
+            FrmMain.RegulaScannerSerialNumber = "";
+            FrmMain.scannerConnected = FrmMain.PassportBrief = FrmMain.IdsLite = FrmMain.IdsPro = FrmMain.updaterGetsUpdated = false;
             FrmMain.IsOnStart = true;
             FrmMain.Langcode = "de";
             prepare?.Invoke(this);
 
-            Exception failure = null;
-            uiThread = new Thread(() =>
+            uiThread.Invoke(new Action(() =>
             {
-                try
-                {
-                    Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
-                    var translations = new Translations();
-                    translations.SetLanguage();
-                    Form = new FrmMain(new Translator(), translations);
-                }
-                catch (Exception e)
-                {
-                    failure = e;
-                    return;
-                }
-
-                Application.Run(Form);
-            });
-            uiThread.SetApartmentState(ApartmentState.STA);
-            uiThread.IsBackground = true;
-            uiThread.Start();
-            WaitFor(() => failure != null || (Form != null && Form.IsHandleCreated), 60);
-            if (failure != null)
-            {
-                throw new Exception("The program failed to start", failure);
-            }
+                var translations = new Translations();
+                translations.SetLanguage();
+                Form = new FrmMain(new Translator(), translations);
+            }));
+            uiThread.BeginInvoke(new Action(() => Form.Show()));
+            WaitFor(() => Form.IsHandleCreated, 60);
         }
 
         public T Ui<T>(Func<FrmMain, T> read)
@@ -125,8 +142,10 @@ namespace Updater.Tests
 
         public void Dispose()
         {
-            Ui(f => f.Close());
-            uiThread.Join(30000);
+            if (!Form.IsDisposed)
+            {
+                Ui(f => f.Close());
+            }
         }
     }
 }

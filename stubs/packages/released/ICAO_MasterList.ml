@@ -1,0 +1,1 @@
+Placeholder master list of the installation package stand-in
