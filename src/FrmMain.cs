@@ -1578,10 +1578,10 @@ namespace Updater
                 }
             }
 
-            string[] files = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory));
-
             try
             {
+                string[] files = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory));
+
                 foreach (string file in files)
                 {
                     string path = Path.GetFileName(file);
@@ -1647,6 +1647,7 @@ namespace Updater
                 labelInstallationProgress.Visible = true;
                 progressBarInstallationProgress.Visible = true;
                 enableOrDisableAllButtons(false);
+                progressScreen.Show();
                 
                 //uninstall All Programms
                 await Task.Run(() => { uninstallAllPrograms(false); });
@@ -1729,6 +1730,7 @@ namespace Updater
                 installComponents.compareVersionAndUpdateTextboxColors(this);
 
                 enableOrDisableAllButtons(true);
+                progressScreen.Close();
 
                 AppendTextBox(Environment.NewLine + DateTime.Now + " - " +
                               Translations.MIDETOR_InstallationOfInstallationPackageFinished);

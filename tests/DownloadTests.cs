@@ -7,9 +7,8 @@ namespace Updater.Tests
         /// </summary>
         private static void downloadPackage(UpdaterApp app, string button)
         {
-            app.Ui(f => app.Control<Button>(button == "btnDownload" ? "btnInstallComponents" : "btnCompleteInstallation").PerformClick());
-            app.Ui(f => app.Control<Button>(button).PerformClick());
-            UpdaterApp.WaitFor(() => !FrmMain.downloadInProgress);
+            app.Click(button == "btnDownload" ? "btnInstallComponents" : "btnCompleteInstallation", app.Control<Button>(button));
+            UpdaterApp.WaitFor(() => app.Log.Contains("Download: " + DownloadUrls.idsLitePackage) && !FrmMain.downloadInProgress);
         }
 
         [Fact]
@@ -76,12 +75,12 @@ namespace Updater.Tests
             using var app = new UpdaterApp();
             app.Answer(DialogResult.No);
 
-            app.Ui(f => f.btnDownloadPassportBrief.PerformClick());
+            app.Click("btnCompleteInstallation", app.Form.btnDownloadPassportBrief);
+            UpdaterApp.WaitFor(() => app.Log.Contains(Translations.MIDETOR_FilesSuccesfulExtracted));
             UpdaterApp.WaitFor(() => app.Ui(f => f.btnDownloadPassportBrief.Enabled));
 
             Assert.True(app.Form.downloadSucceeded);
             Assert.True(File.Exists(app.ComponentsFolder + "Passport Brief/Database/Regula Passport Brief Database.exe"));
-            Assert.Contains(Translations.MIDETOR_FilesSuccesfulExtracted, app.Log);
         }
 
         [Fact]

@@ -87,6 +87,17 @@ namespace Updater.Tests
             WaitFor(() => Form.IsHandleCreated, 60);
         }
 
+        /// <summary>
+        /// Records an installed product as the installer stand-in does
+        /// </summary>
+        public static void RecordInstalled(string displayName, string version)
+        {
+            using var key = Registry.LocalMachine.CreateSubKey(UninstallKeyPath + "\\" + displayName);
+            key.SetValue("DisplayName", displayName);
+            key.SetValue("DisplayVersion", version);
+            key.SetValue("UninstallString", "\"" + Path.Combine(StubsFolder, "bin", "installer.exe") + "\" /uninstall \"" + displayName + "\"");
+        }
+
         public T Ui<T>(Func<FrmMain, T> read)
         {
             return (T)Form.Invoke(new Func<T>(() => read(Form)));
@@ -95,6 +106,16 @@ namespace Updater.Tests
         public void Ui(Action<FrmMain> act)
         {
             Form.Invoke(new Action(() => act(Form)));
+        }
+
+        /// <summary>
+        /// Opens a page (the side button btnCompleteInstallation or btnInstallComponents) and clicks a button
+        /// on it, without waiting for the click's handler, which may show a dialog
+        /// </summary>
+        public void Click(string page, Button button)
+        {
+            Ui(f => Control<Button>(page).PerformClick());
+            Form.BeginInvoke(new Action(button.PerformClick));
         }
 
         /// <summary>

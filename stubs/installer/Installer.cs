@@ -5,7 +5,7 @@
  * (its own file, or the .msi that msiexec hands it after /i) ends with a line "[products]",
  * followed by one "DisplayName=DisplayVersion" line for each product to record, and optionally a
  * line "[files]" with "source=target" lines: files beside the installer that are copied to target
- * (relative to the working folder, like the updater's own C:\ paths).
+ * (a Windows path like the updater's own, which is relative to the working folder here).
  * An install records each product in the registry's Uninstall keys (DisplayName, DisplayVersion
  * and an UninstallString that runs this program again); "/uninstall NAME" removes the product.
  */
@@ -59,10 +59,12 @@ static class Installer
             }
             else if (section == "[files]")
             {
+                // The target's Windows folders are made as the updater's paths name them (on Linux each is
+                // one name in the working folder, like the target itself)
                 string target = line.Substring(separator + 1);
-                if (Path.GetDirectoryName(target) != "")
+                for (int folderEnd = target.IndexOf('\\', 3); folderEnd > 0; folderEnd = target.IndexOf('\\', folderEnd + 1))
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    Directory.CreateDirectory(target.Substring(0, folderEnd));
                 }
 
                 File.Copy(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(installerFile)), line.Substring(0, separator)), target, true);
