@@ -631,7 +631,7 @@ namespace Updater
             this.btnCheckDatabase.TabIndex = 119;
             this.btnCheckDatabase.Text = "midetor_DatabaseUpdate";
             this.btnCheckDatabase.UseVisualStyleBackColor = true;
-            this.btnCheckDatabase.Visible = false;
+            this.btnCheckDatabase.Visible = true;
             this.btnCheckDatabase.Click += new System.EventHandler(this.btnCheckDatabase_Click);
             // 
             // labelInstallationProgress

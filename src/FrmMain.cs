@@ -2020,8 +2020,38 @@ namespace Updater
             installDatabase();
         }
 
-        private void installDatabase()
+        private async void installDatabase()
         {
+            string databaseInstaller = Path.Combine(ComponentsDirectory, Path.GetFileName(new Uri(DownloadUrls.DatabaseDownloadURL).LocalPath));
+            AppendTextBox(Environment.NewLine + DateTime.Now + " - SDK-Datenbank wird installiert..");
+            try
+            {
+                await Task.Run(() =>
+                {
+                    var startInfo = new ProcessStartInfo()
+                    {
+                        FileName = databaseInstaller,
+                        Arguments = $"/s /v/qn"
+                    };
+
+                    Process exeProcess = new Process() { StartInfo = startInfo };
+                    exeProcess.Start();
+                    exeProcess.WaitForExit();
+                });
+                AppendTextBox(Environment.NewLine + DateTime.Now + " - Installation der SDK-Datenbank beendet");
+            }
+            catch (Exception exception)
+            {
+                AppendTextBox(Environment.NewLine + DateTime.Now + " - Warnung: die SDK-Datenbank konnte nicht installiert werden", Color.Red);
+                Console.WriteLine(exception.ToString());
+            }
+
+            var installComponents = new InstallComponents();
+            checkIfSdkIsInstalled();
+            new Status().setSdkDatabaseInstalled(this);
+            installComponents.setTextboxesWithInstalledProgrammsVersions(this);
+            installComponents.compareVersionAndUpdateTextboxColors(this);
+            enableOrDisableAllButtons(true);
         }
 
         public void enableOrDisableAllButtons(bool enable)

@@ -221,9 +221,14 @@ namespace Updater
             frmM.enableOrDisableAllButtons(true);
         }
 
-        public Task downloadDatabase(FrmMain frmM, string url)
+        /// <summary>
+        /// Downloads the database installer into the components folder
+        /// </summary>
+        public async Task downloadDatabase(FrmMain frmM, string url)
         {
-            throw new NotImplementedException();
+            FrmMain.downloadInProgress = true;
+            await downloadFile(frmM, url, Path.Combine(FrmMain.ComponentsDirectory, Path.GetFileName(new Uri(url).LocalPath)));
+            FrmMain.downloadInProgress = false;
         }
     }
 }

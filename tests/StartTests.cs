@@ -66,5 +66,29 @@ namespace Updater.Tests
                 Assert.Equal("3.1.0", f.tbInstallComponentVersionIds.Text);
             });
         }
+
+        [Fact]
+        public void An_installation_that_is_up_to_date_offers_continue_or_quit_and_continue_closes_the_offer()
+        {
+            using var app = new UpdaterApp(a =>
+            {
+                foreach (var product in new[] { "Regula Document Reader SDK", "Regula Licensing", "Regula Reader Documents Database", "Regula Reader Drivers (x64)" })
+                {
+                    UpdaterApp.RecordInstalled(product, "6.9.0.1");
+                }
+
+                UpdaterApp.RecordInstalled("MIDETOR id-Solutions", "3.2.0");
+            });
+            UpdaterApp.WaitFor(() => Application.OpenForms.OfType<CustomMessageBox>().Any(), 60);
+            var offer = Application.OpenForms.OfType<CustomMessageBox>().Single();
+            string Text(string button) => (string)offer.Invoke(new Func<string>(() => offer.Controls[button].Text));
+
+            Assert.Equal(new[] { "Weiter", "Beenden und idS starten", "Beenden" }, new[] { Text("buttonContinue"), Text("buttonEndAndStartIDS"), Text("buttonEnd") });
+            offer.Invoke(new Action(() => ((Button)offer.Controls["buttonContinue"]).PerformClick()));
+
+            UpdaterApp.WaitFor(() => !Application.OpenForms.OfType<CustomMessageBox>().Any(), 30);
+            Assert.False(app.Form.IsDisposed);
+            Assert.True(app.Ui(f => app.Control<Button>("btnInstallComponents").BackColor == Color.SkyBlue));
+        }
     }
 }

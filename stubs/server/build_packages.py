@@ -5,7 +5,8 @@ A source "NAME.exe.products" becomes the installer NAME.exe: the installer stand
 (../bin/installer.exe) followed by the product list. Any other "NAME.products" becomes NAME holding
 the product list alone (the .msi that msiexec hands the stand-in). "NAME.sql" becomes the SQLite
 database NAME. Other files are taken as they are. The beta package is the released one with the
-files of beta/ in their place.
+files of beta/ in their place. The database installers of databases/<SDK version>/ are served one by
+one, for the SDK-database service.
 """
 import io
 import os
@@ -77,6 +78,8 @@ def main():
         write(target, buffer.getvalue())
     for target, source in SINGLE.items():
         write(target, built(os.path.join(PACKAGES, source))[1])
+    for name, data in tree(["databases"]).items():
+        write(os.path.join("packages.vendor.example", "databases", name), data)
 
 
 if __name__ == "__main__":
