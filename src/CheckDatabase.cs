@@ -37,8 +37,7 @@ namespace Updater
             FrmMain.InstalledVersionSdkDatabaseRegulaRetrieved = answer.listing.version;
             DownloadUrls.DatabaseDownloadURL = answer.listing.url;
 
-            if (Version.TryParse(answer.listing.version, out var newest) &&
-                (!Version.TryParse(FrmMain.installedDatabaseVersion, out var installed) || newest > installed))
+            if (InstallComponents.compareVersions(answer.listing.version, FrmMain.installedDatabaseVersion) > 0)
             {
                 if (MessageBox.Show("Eine neuere SDK-Datenbank (" + answer.listing.version + ") ist verfügbar. Möchten Sie sie herunterladen und installieren?",
                         Translations.MIDETOR_Info, MessageBoxButtons.YesNo) == DialogResult.Yes)

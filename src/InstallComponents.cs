@@ -13,7 +13,7 @@ namespace Updater
         /// Compares two version texts; an empty text is older than any version, and texts that are no
         /// version numbers are compared as text.
         /// </summary>
-        private static int compareVersions(string first, string second)
+        internal static int compareVersions(string first, string second)
         {
             if (string.IsNullOrEmpty(first))
             {
