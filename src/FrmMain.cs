@@ -1970,12 +1970,12 @@ namespace Updater
                 comboBoxLanguages.Items.Add(item.Value);
             }
 
-            if (matchLanguages.ContainsValue("Deutsch"))
-            {
-                comboBoxLanguages.SelectedItem = "Deutsch";
-            }else if (matchLanguages.ContainsKey(Langcode))
+            if (matchLanguages.ContainsKey(Langcode))
             {
                 comboBoxLanguages.SelectedItem = matchLanguages[Langcode];
+            }else if (matchLanguages.ContainsValue("Deutsch"))
+            {
+                comboBoxLanguages.SelectedItem = "Deutsch";
             }
             else
             {

@@ -77,13 +77,10 @@ namespace Updater.Tests
             {
                 // The database of an earlier installation, with user settings and two dossiers, one of
                 // them without its folder
-                using var connection = new SQLiteConnection("Data Source=" + Database);
-                connection.Open();
-                new SQLiteCommand(File.ReadAllText(Path.Combine(UpdaterApp.StubsFolder, "packages/released/MIDETOR.db.sql")) +
-                                  "UPDATE UserConfiguration SET Value = 'English' WHERE Parameter_name = 'language';" +
-                                  "INSERT INTO UserConfiguration VALUES ('scanMode', 'auto');" +
-                                  "INSERT INTO OasisBlacklist VALUES (7, 'X1234567');" +
-                                  @"INSERT INTO Dossiers VALUES (1, 'Kept', 'C:\RD\1'), (2, 'Lost', 'C:\RD\2');", connection).ExecuteNonQuery();
+                UpdaterApp.CreateDatabase("UPDATE UserConfiguration SET Value = 'English' WHERE Parameter_name = 'language';" +
+                                          "INSERT INTO UserConfiguration VALUES ('scanMode', 'auto');" +
+                                          "INSERT INTO OasisBlacklist VALUES (7, 'X1234567');" +
+                                          @"INSERT INTO Dossiers VALUES (1, 'Kept', 'C:\RD\1'), (2, 'Lost', 'C:\RD\2');");
                 Directory.CreateDirectory(@"C:\id-Solutions");
                 Directory.CreateDirectory(@"C:\RD\1");
             });

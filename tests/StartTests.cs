@@ -44,6 +44,21 @@ namespace Updater.Tests
         }
 
         [Fact]
+        public void The_window_opens_in_the_language_stored_in_the_database()
+        {
+            using var app = new UpdaterApp(a => UpdaterApp.CreateDatabase("UPDATE UserConfiguration SET Value = 'English' WHERE Parameter_name = 'language';"));
+            app.Answer(DialogResult.No);
+
+            Assert.Equal("en", FrmMain.Langcode);
+            app.Ui(f =>
+            {
+                Assert.Equal("English", app.Control<ComboBox>("comboBoxLanguages").SelectedItem);
+                Assert.Equal("Start new installation", f.btnInstallAllComponents.Text);
+                Assert.Equal("Path to the installation components:", app.Control<Label>("label1").Text);
+            });
+        }
+
+        [Fact]
         public void Typing_a_components_folder_refreshes_statuses_and_versions()
         {
             using var app = new UpdaterApp();

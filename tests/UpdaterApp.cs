@@ -4,6 +4,7 @@
  * with a fresh components folder, against the stand-ins that the test command starts. The
  * registry is the tests' own (MONO_REGISTRY_PATH); its Uninstall keys are cleared for each app.
  */
+using System.Data.SQLite;
 using System.Globalization;
 using System.Reflection;
 using Microsoft.Win32;
@@ -34,7 +35,6 @@ namespace Updater.Tests
             var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
             {
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
                 control = new Control();
                 control.CreateControl();
                 ready.Set();
@@ -79,12 +79,24 @@ namespace Updater.Tests
 
             uiThread.Invoke(new Action(() =>
             {
+                // The system language German; set here, as Mono runs an invoked delegate in the invoker's culture
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
                 var translations = new Translations();
                 translations.SetLanguage();
                 Form = new FrmMain(new Translator(), translations);
             }));
             uiThread.BeginInvoke(new Action(() => Form.Show()));
             WaitFor(() => Form.IsHandleCreated, 60);
+        }
+
+        /// <summary>
+        /// The application database of an earlier installation: the installer stand-in's tables, then the given SQL
+        /// </summary>
+        public static void CreateDatabase(string sql)
+        {
+            using var connection = new SQLiteConnection(@"Data Source=C:\id-Solutions\MIDETOR DB\MIDETOR.db");
+            connection.Open();
+            new SQLiteCommand(File.ReadAllText(Path.Combine(StubsFolder, "packages/released/MIDETOR.db.sql")) + sql, connection).ExecuteNonQuery();
         }
 
         /// <summary>
