@@ -10,8 +10,6 @@ namespace Updater.Tests
             ["Regula Reader Drivers (x64)"] = "6.9.0.1", ["Regula Face Processing Service (CPU)"] = "5.2.0", ["MIDETOR id-Solutions"] = "3.2.0"
         };
 
-        private const string Database = @"C:\id-Solutions\MIDETOR DB\MIDETOR.db";
-
         /// <summary>
         /// Accepts the start's offer to download the installation package, as a user does before installing
         /// </summary>
@@ -32,7 +30,7 @@ namespace Updater.Tests
 
         private static List<string> query(string sql)
         {
-            using var connection = new SQLiteConnection("Data Source=" + Database);
+            using var connection = new SQLiteConnection("Data Source=" + UpdaterApp.Database);
             connection.Open();
             using var reader = new SQLiteCommand(sql, connection).ExecuteReader();
             var values = new List<string>();
@@ -57,7 +55,7 @@ namespace Updater.Tests
 
             Assert.All(packageProducts, product => Assert.Equal(product.Value, Commons.registryDisplayNameOrVersion(product.Key, 1)));
             Assert.False(Application.OpenForms.OfType<FrmInstallationWaitingScreen>().Any());
-            Assert.True(File.Exists(Database));
+            Assert.True(File.Exists(UpdaterApp.Database));
             Assert.Contains("Kein Scanner verbunden", app.Log);
             app.Ui(f =>
             {

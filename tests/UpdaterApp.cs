@@ -17,6 +17,7 @@ namespace Updater.Tests
     public sealed class UpdaterApp : IDisposable
     {
         public const string UninstallKeyPath = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
+        public const string Database = @"C:\id-Solutions\MIDETOR DB\MIDETOR.db";
         public static readonly string StubsFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs"));
 
         public string WorkFolder { get; }
@@ -94,7 +95,7 @@ namespace Updater.Tests
         /// </summary>
         public static void CreateDatabase(string sql)
         {
-            using var connection = new SQLiteConnection(@"Data Source=C:\id-Solutions\MIDETOR DB\MIDETOR.db");
+            using var connection = new SQLiteConnection("Data Source=" + Database);
             connection.Open();
             new SQLiteCommand(File.ReadAllText(Path.Combine(StubsFolder, "packages/released/MIDETOR.db.sql")) + sql, connection).ExecuteNonQuery();
         }
