@@ -19,12 +19,15 @@ namespace Updater
             if (frmInstallationWaitingScreen != null)
                 return;
             frmInstallationWaitingScreen = new FrmInstallationWaitingScreen();
+            // CloseForm can only invoke on the screen once its thread has created the window handle, so
+            // this returns when the screen is shown.
+            var shown = new ManualResetEventSlim();
+            frmInstallationWaitingScreen.Shown += (sender, e) => shown.Set();
             Thread thread = new Thread(new ThreadStart(FrmInstallationWaitingScreen.ShowForm));
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-
-            
+            shown.Wait();
         }
         private static void ShowForm()
         {

@@ -9,7 +9,6 @@ namespace Updater
         public FrmLoadingSreen()
         {
             InitializeComponent();
-            FormClosing += new FormClosingEventHandler(FrmLoadingSreen_FormClosing);
             TopMost = true;
         }
 
@@ -22,12 +21,15 @@ namespace Updater
             if (frmLoadingSreen != null)
                 return;
             frmLoadingSreen = new FrmLoadingSreen();
+            // CloseForm can only invoke on the screen once its thread has created the window handle, so
+            // this returns when the screen is shown.
+            var shown = new ManualResetEventSlim();
+            frmLoadingSreen.Shown += (sender, e) => shown.Set();
             Thread thread = new Thread(new ThreadStart(FrmLoadingSreen.ShowForm));
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-
-            
+            shown.Wait();
         }
         private static void ShowForm()
         {
@@ -47,6 +49,8 @@ namespace Updater
         {
             if (frmLoadingSreen != null)
             {
+                // A close by the program is no user's close, so it must not end the application.
+                frmLoadingSreen.FormClosing -= frmLoadingSreen.FrmLoadingSreen_FormClosing;
                 frmLoadingSreen.Close();
                 frmLoadingSreen = null;
             }

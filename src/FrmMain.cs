@@ -312,9 +312,9 @@ namespace Updater
                                       Translations.MIDETOR_ServerConnectionCouldNotBeEstablished, Color.Red);
                     }
                 }
-            }
 
-            timerInProgress = false;
+                timerInProgress = false;
+            }
         }
 
         private void enableBetaVersionCheckbox()
@@ -385,6 +385,11 @@ namespace Updater
             {
                 btnInstallAllComponents.Enabled = true;
                 btnInstallUpdates.Enabled = true;
+            }
+            else
+            {
+                btnInstallAllComponents.Enabled = false;
+                btnInstallUpdates.Enabled = false;
             }
 
 
@@ -823,7 +828,6 @@ namespace Updater
                 catch (Exception e)
                 {
                     Console.WriteLine(e);
-                    downloadMasterlistFile = false;
                 }
 
                 // Download devices.dat
@@ -852,7 +856,7 @@ namespace Updater
                 }
             }
 
-            if (downloadVersionComparisionFile && downloadLicenseFile && downloadMasterlistFile)
+            if (downloadVersionComparisionFile && downloadLicenseFile && downloadMasterlistFile && downloadDevicesDatScanner)
             {
                 AppendTextBox(Environment.NewLine + DateTime.Now + " - " + Translations.MIDETOR_LicenseAndMasterlistUpdated);
                 return;
@@ -1318,7 +1322,7 @@ namespace Updater
                         Arguments = $"/s /v/qn /v\"CREATESHORTCUT=0 REBOOT=ReallySuppress\""
                     };
 
-                    Process exeProcess = new Process() { StartInfo = startInfo };
+                    using Process exeProcess = new Process() { StartInfo = startInfo };
                     exeProcess.Start();
                     exeProcess.WaitForExit();
 
@@ -1351,7 +1355,7 @@ namespace Updater
                         Arguments = $"/s /v/qn"
                     };
 
-                    Process exeProcess = new Process() { StartInfo = startInfo };
+                    using Process exeProcess = new Process() { StartInfo = startInfo };
                     exeProcess.Start();
                     exeProcess.WaitForExit();
                     AppendTextBox(Environment.NewLine + DateTime.Now + " - " + Translations.MIDETOR_InstallRegulaFaceSDKFinished);
@@ -1377,7 +1381,7 @@ namespace Updater
                         Arguments = $" /qb /i \"{IdsInstallerPath}\" ALLUSERS=1"
                     };
 
-                    Process msiexec = new Process() { StartInfo = startInfo };
+                    using Process msiexec = new Process() { StartInfo = startInfo };
                     msiexec.Start();
                     msiexec.WaitForExit();
                     AppendTextBox(Environment.NewLine + DateTime.Now + " - " + Translations.MIDETOR_InstallIDSFinished);
@@ -1642,6 +1646,11 @@ namespace Updater
             if (dialogResult == DialogResult.Yes || mccFolderNotExist)
             {
                 BeginInvoke(new MethodInvoker(() => { progressBarInstallation.Value = 0; }));
+                // This installation reports its own errors only
+                foreach (var key in installErrors.Keys.ToList())
+                {
+                    installErrors[key] = false;
+                }
 
                 progressBarInstallation.Visible = true;
                 labelInstallationProgress.Visible = true;
@@ -1767,7 +1776,6 @@ namespace Updater
                         }
 
                         containsError = true;
-                        break;
                     }
                 }
 
@@ -1782,7 +1790,7 @@ namespace Updater
 
             installationInProgress = false;
             CustomMessageBox messageBox = new CustomMessageBox();
-            this.StartPosition = FormStartPosition.CenterParent;
+            messageBox.StartPosition = FormStartPosition.CenterParent;
             DialogResult result = messageBox.ShowDialog(this);
         }
 
@@ -1801,7 +1809,7 @@ namespace Updater
                     WindowStyle = ProcessWindowStyle.Hidden // Verbirgt das Fenster des gestarteten Prozesses
                 };
 
-                Process exeProcess = new Process() { StartInfo = startInfo };
+                using Process exeProcess = new Process() { StartInfo = startInfo };
                 exeProcess.Start();
                 exeProcess.WaitForExit();
                 
@@ -1814,7 +1822,7 @@ namespace Updater
                     WindowStyle = ProcessWindowStyle.Hidden // Verbirgt das Fenster des gestarteten Prozesses
                 };
 
-                Process exeProcess2 = new Process() { StartInfo = startInfo2 };
+                using Process exeProcess2 = new Process() { StartInfo = startInfo2 };
                 exeProcess2.Start();
                 exeProcess2.WaitForExit();
 
@@ -2034,7 +2042,7 @@ namespace Updater
                         Arguments = $"/s /v/qn"
                     };
 
-                    Process exeProcess = new Process() { StartInfo = startInfo };
+                    using Process exeProcess = new Process() { StartInfo = startInfo };
                     exeProcess.Start();
                     exeProcess.WaitForExit();
                 });
@@ -2152,7 +2160,7 @@ namespace Updater
                     else if (!isComponentUpdate)
                     {
                         var messageBox = new CustomMessageBox();
-                        this.StartPosition = FormStartPosition.CenterParent;
+                        messageBox.StartPosition = FormStartPosition.CenterParent;
                         var result = messageBox.ShowDialog(this);
                     }
                 }

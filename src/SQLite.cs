@@ -64,25 +64,26 @@ namespace Updater
         {
             string returnValue = "";
 
-            connection.Open();
-
-            SQLiteDataReader reader = new SQLiteCommand(query, connection).ExecuteReader();
-
-            reader.Read();
-
-            // After Read on an empty result HasRows is false, so a parameter name with no matching
-            // row yields an empty string.
-            if (reader.HasRows)
+            // The connection is disposed at the end of this block, also when the query fails, so
+            // this object cannot run another query; a new SQLiteQuery is needed for each one.
+            using (connection)
             {
-                returnValue = reader[0].ToString();
+                connection.Open();
+
+                SQLiteDataReader reader = new SQLiteCommand(query, connection).ExecuteReader();
+
+                reader.Read();
+
+                // After Read on an empty result HasRows is false, so a parameter name with no matching
+                // row yields an empty string.
+                if (reader.HasRows)
+                {
+                    returnValue = reader[0].ToString();
+                }
+
+                reader.Close();
+                connection.Close();
             }
-
-            reader.Close();
-            connection.Close();
-
-            // The connection is disposed here, so this object cannot run another query; a new
-            // SQLiteQuery is needed for each one.
-            connection.Dispose();
 
             return returnValue;
         }
@@ -91,16 +92,17 @@ namespace Updater
         {
             DataTable dtable = new DataTable();
 
-            connection.Open();
+            using (connection)
+            {
+                connection.Open();
 
-            SQLiteDataReader reader = new SQLiteCommand(query, connection).ExecuteReader();
+                SQLiteDataReader reader = new SQLiteCommand(query, connection).ExecuteReader();
 
-            dtable.Load(reader);
+                dtable.Load(reader);
 
-            reader.Close();
-            connection.Close();
-
-            connection.Dispose();
+                reader.Close();
+                connection.Close();
+            }
 
             return dtable;
         }
@@ -109,10 +111,8 @@ namespace Updater
         {
             connection.Open();
 
-            SQLiteDataReader reader = new SQLiteCommand(query, connection).ExecuteReader();
-
-            reader.Read();
-            connection.Close();
+            // The connection stays open for the caller's reads and closes with the reader.
+            SQLiteDataReader reader = new SQLiteCommand(query, connection).ExecuteReader(CommandBehavior.CloseConnection);
 
             return reader;
         }

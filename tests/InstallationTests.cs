@@ -159,7 +159,6 @@ namespace Updater.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("PATH", path);
-                FrmMain.installErrors["idS"] = false;
             }
 
             app.Answer(DialogResult.OK);

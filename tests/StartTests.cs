@@ -28,6 +28,21 @@ namespace Updater.Tests
         }
 
         [Fact]
+        public void Screens_closed_right_after_they_are_shown_close_and_leave_the_application_running()
+        {
+            using var app = new UpdaterApp();
+            app.Answer(DialogResult.No);
+
+            FrmLoadingSreen.ShowSplashScreen();
+            FrmLoadingSreen.CloseForm();
+            FrmInstallationWaitingScreen.ShowSplashScreen();
+            FrmInstallationWaitingScreen.CloseForm();
+
+            Assert.False(app.Form.IsDisposed);
+            Assert.False(app.Ui(f => Application.OpenForms.OfType<FrmLoadingSreen>().Any() || Application.OpenForms.OfType<FrmInstallationWaitingScreen>().Any()));
+        }
+
+        [Fact]
         public void Switching_the_language_relabels_the_form()
         {
             using var app = new UpdaterApp();
