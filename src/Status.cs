@@ -4,7 +4,8 @@ namespace Updater
 {
     /// <summary>
     /// Handle statuses of different modules to check if update or installation must done. This class
-    /// also sets all statuses to TXT labels as GREEN or RED colored with texts "INSTALLED" or "NOT INSTALLED"
+    /// also shows all statuses as coloured pictures (Status.Pictures.cs): GREEN for installed or found, GREY for
+    /// not, YELLOW for partly installed
     /// </summary>
     internal partial class Status
     {
