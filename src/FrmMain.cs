@@ -424,7 +424,7 @@ namespace Updater
                 {
                     if (File.Exists(Path.Combine(ComponentsDirectory, "idS.archiv.zip")))
                     {
-                        using var zip = ZipFile.Read((Path.Combine(ComponentsDirectory, "idS.archiv.zip")));
+                        using var zip = ZipFile.Read(Path.Combine(ComponentsDirectory, "idS.archiv.zip"));
                         zip.ExtractExistingFile = ExtractExistingFileAction.OverwriteSilently;
                         foreach (var e in zip)
                         {
@@ -437,7 +437,7 @@ namespace Updater
                     }
                     else if(File.Exists(Path.Combine(ComponentsDirectory, "ids-Update.zip")))
                     {
-                        using var zip = ZipFile.Read((Path.Combine(ComponentsDirectory, "ids-Update.zip")));
+                        using var zip = ZipFile.Read(Path.Combine(ComponentsDirectory, "ids-Update.zip"));
                         zip.ExtractExistingFile = ExtractExistingFileAction.OverwriteSilently;
                         foreach (var e in zip)
                         {
@@ -723,9 +723,9 @@ namespace Updater
         private void writeIniFileForInstalledComponents()
         {
             string path = Path.Combine(getTempPath(), "InstalledVersions.ini");
-            if (!File.Exists(path!))
+            if (!File.Exists(path))
             {
-                IniFile ini = new IniFile(path!);
+                IniFile ini = new IniFile(path);
                 ini.Write("Passport Database", InstalledVersionPassportDatabase);
                 ini.Write("Regula SDK", InstalledVersionSdk);
                 ini.Write("Regula Documents Database", InstalledVersionSdkDatabase);
@@ -736,7 +736,6 @@ namespace Updater
         private static void getVersionsOfComponents()
         {
             var iniFile = new IniFile(ComponentsDirectory + "ComponentVersions.ini");
-            var emailAdress = iniFile.Read("Email-Adress");
             if (PassportInstallerExists)
                 VersionPassportDatabaseLocal = iniFile.Read("Passport Database");
             if (RegulaSdkInstallerExists)
@@ -1791,7 +1790,7 @@ namespace Updater
             installationInProgress = false;
             CustomMessageBox messageBox = new CustomMessageBox();
             messageBox.StartPosition = FormStartPosition.CenterParent;
-            DialogResult result = messageBox.ShowDialog(this);
+            messageBox.ShowDialog(this);
         }
 
         private void installOnlyPassportBrief(Status status)
@@ -1842,7 +1841,6 @@ namespace Updater
         private async void btnCompleteUninstall_Click(object sender, EventArgs e)
         {
             installationInProgress = true;
-            var progressScreen = new CompleteInstallation();
             var installComponents = new InstallComponents();
             var status = new Status();
 
@@ -2161,7 +2159,7 @@ namespace Updater
                     {
                         var messageBox = new CustomMessageBox();
                         messageBox.StartPosition = FormStartPosition.CenterParent;
-                        var result = messageBox.ShowDialog(this);
+                        messageBox.ShowDialog(this);
                     }
                 }
                 else

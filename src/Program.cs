@@ -34,16 +34,9 @@ namespace Updater
             // it, and startup then continues regardless.
             try
             {
-                Process[] localAll = Process.GetProcesses();
-
-                Process[] localByName = null;
-
-
-
-
                 // GetProcessesByName takes the name without .exe and returns an empty array when
                 // no such process runs, so the loop then does nothing.
-                localByName = Process.GetProcessesByName("READERDEMO");
+                Process[] localByName = Process.GetProcessesByName("READERDEMO");
 
                 foreach (var process in localByName)
                 {
