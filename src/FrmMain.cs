@@ -1307,7 +1307,7 @@ namespace Updater
             }
         }
 
-        private void installAllProgramms(bool safeSettings, Status status)
+        private void installAllProgramms(bool keepSettings, Status status)
         {
             if (RegulaSdkInstallerExists)
             {
@@ -1388,7 +1388,7 @@ namespace Updater
                     IdsComponentsInstalled = 1;
                     status.setIdsInstalled(this);
 
-                    if (safeSettings)
+                    if (keepSettings)
                     {
                         if (cbKeepOptions.Checked)
                         {
@@ -1626,7 +1626,7 @@ namespace Updater
             var installComponents = new InstallComponents();
             var progressScreen = new FrmInstallationWaitingScreen();
 
-            bool safeSettings = false;
+            bool keepSettings = false;
             bool mccFolderNotExist = false;
 
             DialogResult dialogResult = DialogResult.None;
@@ -1699,7 +1699,7 @@ namespace Updater
                 }
 
                 //install All Programms
-                await Task.Run(() => { installAllProgramms(safeSettings, status); });
+                await Task.Run(() => { installAllProgramms(keepSettings, status); });
 
                 if (PassportBrief) //install Passport Brief if licensed
                 {
